@@ -1,0 +1,26 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NorvoRa
+{
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class __xnErrors_SinkHelper : __xnErrors
+    {
+        public __xnErrors_OnErrorEventHandler m_OnErrorDelegate;
+        public int m_dwCookie;
+        public void OnError(int a, string b, string c, string d, int e, int f)
+        {
+            if (m_OnErrorDelegate != null)
+            {
+                m_OnErrorDelegate.Invoke(a, b, c, d, e, f);
+                return;
+            }
+        }
+        internal __xnErrors_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_OnErrorDelegate = null;
+        }
+    }
+}
