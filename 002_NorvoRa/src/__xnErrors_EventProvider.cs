@@ -32,6 +32,8 @@ namespace NorvoRa
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809372)]
         public extern virtual void Finalize();
+
+        public extern virtual event __xnErrors_OnErrorEventHandler OnError;
     }
 
     [Guid("FD4B6618-7CB9-4AD5-B5F2-015EB313DB5E")]
@@ -364,7 +366,7 @@ namespace NorvoRa
         }
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 
