@@ -317,12 +317,12 @@ namespace NorvoRa
                 {
                     this.Init();
                 }
-                __xnErrors_SinkHelper __xnErrors_SinkHelper = new __xnErrors_SinkHelper();
+                __xnErrors_SinkHelper item = new __xnErrors_SinkHelper();
                 int dwCookie = 0;
-                m_ConnectionPoint.Advise(__xnErrors_SinkHelper, out dwCookie);
-                __xnErrors_SinkHelper.m_dwCookie = dwCookie;
-                __xnErrors_SinkHelper.m_OnErrorDelegate = handler;
-                m_aEventSinkHelpers.Add(__xnErrors_SinkHelper);
+                m_ConnectionPoint.Advise(item, out dwCookie);
+                item.m_dwCookie = dwCookie;
+                item.m_OnErrorDelegate = handler;
+                m_aEventSinkHelpers.Add(item);
             }
             finally
             {
@@ -339,11 +339,11 @@ namespace NorvoRa
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        __xnErrors_SinkHelper __xnErrors_SinkHelper = (__xnErrors_SinkHelper)m_aEventSinkHelpers[i];
-                        if (__xnErrors_SinkHelper.m_OnErrorDelegate != null && __xnErrors_SinkHelper.m_OnErrorDelegate.Equals(handler))
+                        __xnErrors_SinkHelper helper = (__xnErrors_SinkHelper)m_aEventSinkHelpers[i];
+                        if (helper.m_OnErrorDelegate != null && helper.m_OnErrorDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(__xnErrors_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);

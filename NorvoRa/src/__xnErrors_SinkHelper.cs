@@ -9,11 +9,11 @@ namespace NorvoRa
     {
         public __xnErrors_OnErrorEventHandler m_OnErrorDelegate;
         public int m_dwCookie;
-        public void OnError(int a, string b, string c, string d, int e, int f)
+        public void OnError(int ErrNumber, string ErrDescription, string ErrSource, string ErrHelpFile, int ErrHelpContext, int LastDllError)
         {
             if (m_OnErrorDelegate != null)
             {
-                m_OnErrorDelegate.Invoke(a, b, c, d, e, f);
+                m_OnErrorDelegate.Invoke(ErrNumber, ErrDescription, ErrSource, ErrHelpFile, ErrHelpContext, LastDllError);
                 return;
             }
         }
