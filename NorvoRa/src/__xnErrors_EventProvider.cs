@@ -297,14 +297,12 @@ namespace NorvoRa
         private IConnectionPoint m_ConnectionPoint;
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             Guid iid = new Guid(new byte[]
             {
                 160,  115,  34,  181,  60,  59,  191,  75,  155,  110,
                 111,  79,  71,  12,  219,  163
             });
-            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -318,9 +316,7 @@ namespace NorvoRa
                     this.Init();
                 }
                 __xnErrors_SinkHelper item = new __xnErrors_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(item, out dwCookie);
-                item.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_OnErrorDelegate = handler;
                 m_aEventSinkHelpers.Add(item);
             }

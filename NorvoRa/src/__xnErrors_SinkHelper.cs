@@ -14,7 +14,6 @@ namespace NorvoRa
             if (m_OnErrorDelegate != null)
             {
                 m_OnErrorDelegate.Invoke(ErrNumber, ErrDescription, ErrSource, ErrHelpFile, ErrHelpContext, LastDllError);
-                return;
             }
         }
         internal __xnErrors_SinkHelper()

@@ -209,9 +209,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_DialogCloseDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -226,9 +224,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_DialogOKDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -243,9 +239,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_FileChangeDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -260,9 +254,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_FolderChangeDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -277,9 +269,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_InitDialogDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -294,9 +284,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_TypeChangeDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -311,9 +299,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnDialogs_SinkHelper item = new __xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_WMCommandDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -321,10 +307,8 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
             System.Guid riid = new System.Guid(new byte[] { 2, 0xe5, 20, 0xcd, 0x54, 70, 0x1f, 0x4f, 170, 210, 0x48, 0xab, 190, 0x73, 0x73, 0xa1 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) ppCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -565,9 +549,7 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnTimer_SinkHelper item = new __xnTimer_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_OnTimerDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -575,10 +557,8 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
             System.Guid riid = new System.Guid(new byte[] { 0xa1, 0xe2, 0x26, 0x87, 0xfd, 0x91, 0xc2, 0x46, 180, 0xb7, 0xae, 0xdb, 0x98, 0xac, 0xc4, 0x18 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) ppCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
