@@ -297,11 +297,7 @@ namespace NorvoRa
         private IConnectionPoint m_ConnectionPoint;
         private void Init()
         {
-            Guid iid = new Guid(new byte[]
-            {
-                160,  115,  34,  181,  60,  59,  191,  75,  155,  110,
-                111,  79,  71,  12,  219,  163
-            });
+            Guid iid = typeof(__xnErrors).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }

@@ -58,7 +58,7 @@ namespace WelraVan
         edfHexRaw
     }
 
-    [Guid("CD14E502-4654-4F1F-AAD2-48ABBE7373A1"), TypeLibType((short) 4240), InterfaceType((short) 2), ComImport]
+    [Guid("CD14E502-4654-4F1F-AAD2-48ABBE7373A1"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport]
     public interface __xnDialogs
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
@@ -98,7 +98,7 @@ namespace WelraVan
     [ComVisible(false)]
     public delegate void __xnDialogs_WMCommandEventHandler([In] int hDlg, [In, Out] ref int wParam, [In, Out] ref int lParam);
 
-    [Guid("8726E2A1-91FD-46C2-B4B7-AEDB98ACC418"), InterfaceType((short) 2), ComImport, TypeLibType((short) 4240)]
+    [Guid("8726E2A1-91FD-46C2-B4B7-AEDB98ACC418"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface __xnTimer
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
@@ -307,7 +307,7 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Guid riid = new System.Guid(new byte[] { 2, 0xe5, 20, 0xcd, 0x54, 70, 0x1f, 0x4f, 170, 210, 0x48, 0xab, 190, 0x73, 0x73, 0xa1 });
+            System.Guid riid = typeof(__xnDialogs).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -557,7 +557,7 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Guid riid = new System.Guid(new byte[] { 0xa1, 0xe2, 0x26, 0x87, 0xfd, 0x91, 0xc2, 0x46, 180, 0xb7, 0xae, 0xdb, 0x98, 0xac, 0xc4, 0x18 });
+            System.Guid riid = typeof(__xnTimer).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
